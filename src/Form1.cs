@@ -448,6 +448,14 @@ namespace RalriRia
                 }
 
                 [SecuritySafeCritical]
+                static internal void AddClickHandler<T0, T1>(T0 control, T1 handler, int check, int salt)
+                    where T0 : Control
+                    where T1 : class
+                {
+                    control.Click += (EventHandler)(object)handler;
+                }
+
+                [SecuritySafeCritical]
                 static internal void SetPasswordChar<T0>(T0 textBox, char value, char salt, int check) where T0 : TextBox
                 {
                     textBox.PasswordChar = value;
