@@ -46,6 +46,7 @@ namespace RalriRia
             this.Name = Form1.StringResolver.DecodeString(null, 1298723976, 6);
             this.Text = Form1.StringResolver.DecodeString(null, 1298723969, 2);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         [SecuritySafeCritical]
