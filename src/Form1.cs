@@ -116,17 +116,17 @@ namespace RalriRia
         private void InitializeComponent()
         {
             var resources = new ComponentResourceManager(typeof(Form1));
-            formControls.PlayButton = new Button();
+            formControls.CheckButton = new Button();
             formControls.UrlBox = new TextBox();
             this.label1 = new Label();
             StringResolver.ResourceStrings.SuspendControlLayout<Control>(this, 599, 584);
-            ShowFlag.SetLocation<Control>(formControls.PlayButton, new Point(486, 47), 730, 'ʤ');
-            WinFormsHelpers.SetControlName<Control, string>(formControls.PlayButton, StringResolver.ResourceStrings.DecodeResource(null, 3, 1785976349), 666, 725);
-            WinFormsHelpers.SetControlSize<Control>(formControls.PlayButton, new Size(88, 34), 875, 772);
-            StringResolver.ResourceStrings.SetTabIndex<Control>(formControls.PlayButton, 2, 731, 685);
-            StringResolver.ResourceStrings.SetControlText<Control, string>(formControls.PlayButton, StringResolver.ResourceStrings.DecodeResource(null, 0, 1785976338), 751, 'ʯ');
-            StringResolver.ResourceStrings.SetUseVisualStyleBackColor<ButtonBase>(formControls.PlayButton, true, 479, 'ǹ');
-            StringResolver.ResourceStrings.AddClickHandler<Control, EventHandler>(formControls.PlayButton, new EventHandler(this.button1_Click), 88, 6);
+            ShowFlag.SetLocation<Control>(formControls.CheckButton, new Point(486, 47), 730, 'ʤ');
+            WinFormsHelpers.SetControlName<Control, string>(formControls.CheckButton, StringResolver.ResourceStrings.DecodeResource(null, 3, 1785976349), 666, 725);
+            WinFormsHelpers.SetControlSize<Control>(formControls.CheckButton, new Size(88, 34), 875, 772);
+            StringResolver.ResourceStrings.SetTabIndex<Control>(formControls.CheckButton, 2, 731, 685);
+            StringResolver.ResourceStrings.SetControlText<Control, string>(formControls.CheckButton, StringResolver.ResourceStrings.DecodeResource(null, 0, 1785976338), 751, 'ʯ');
+            StringResolver.ResourceStrings.SetUseVisualStyleBackColor<ButtonBase>(formControls.CheckButton, true, 479, 'ǹ');
+            StringResolver.ResourceStrings.AddClickHandler<Control, EventHandler>(formControls.CheckButton, new EventHandler(this.button1_Click), 88, 6);
             ShowFlag.SetLocation<Control>(formControls.UrlBox, new Point(44, 53), 812, '͒');
             WinFormsHelpers.SetControlName<Control, string>(formControls.UrlBox, StringResolver.ResourceStrings.DecodeResource(null, 3, 1785976809), 307, 380);
             StringResolver.ResourceStrings.SetPasswordChar<TextBox>(formControls.UrlBox, '*', 'Γ', 954);
@@ -145,7 +145,7 @@ namespace RalriRia
             this.ClientSize = new Size(586, 481);
             this.Controls.Add(this.label1);
             this.Controls.Add(formControls.UrlBox);
-            this.Controls.Add(formControls.PlayButton);
+            this.Controls.Add(formControls.CheckButton);
             this.Icon = ((Icon)(resources.GetObject(StringResolver.DecodeString(null, 1298724023, 8))));
             this.Name = StringResolver.ResourceStrings.DecodeResource(null, 3, 1785976819);
             this.Load += new EventHandler(this.Form1_Load);
@@ -267,7 +267,7 @@ namespace RalriRia
             internal sealed class FormControls
             {
                 internal IContainer Components;
-                internal Button PlayButton;
+                internal Button CheckButton;
                 internal TextBox UrlBox;
 
                 internal FormControls()
