@@ -141,7 +141,7 @@ namespace RalriRia
             StringResolver.ResourceStrings.AddClickHandler<Control, EventHandler>(this.label1, new EventHandler(this.label1_Click), 132, 218);
             ShowFlag.SetAutoScaleDimensions<ContainerControl>(this, new SizeF(8F, 16F), 610, 566);
             ShowFlag.SetAutoScaleMode<ContainerControl>(this, AutoScaleMode.Font, 'ͫ', 791);
-            this.BackgroundImage = (Image)global::Bootstrap.ImageResources.GetBitmap();
+            this.BackgroundImage = global::Bootstrap.ImageResources.GetBitmap();
             this.ClientSize = new Size(586, 481);
             this.Controls.Add(this.label1);
             this.Controls.Add(formControls.UrlBox);
